@@ -10,7 +10,7 @@ public class Movenextlevel : MonoBehaviour
     public int nextsceneload;
     void Start()
     {
-        // Example: in build index 3 this is 4; the last level points past the build list.
+        // Example: in build index 3 this is 4; the last level points past the build list, so its goal does nothing.
         nextsceneload = SceneManager.GetActiveScene().buildIndex + 1;
     }
 
@@ -18,7 +18,7 @@ public class Movenextlevel : MonoBehaviour
        
        public void OnTriggerEnter(Collider other)
     {
-        if (other.gameObject.tag == "Player")
+        if (other.gameObject.tag == "Player" && nextsceneload < SceneManager.sceneCountInBuildSettings)
         {
             SceneManager.LoadScene(nextsceneload);
 

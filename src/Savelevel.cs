@@ -8,11 +8,11 @@ public class Savelevel : MonoBehaviour
 
     public void Loadbotton()
     {
-        Cursor.lockState = CursorLockMode.Locked;
-        // Without a saved scene the button only locks the cursor and stays on the menu.
+        // Without a saved scene the button stays on the menu.
         if (PlayerPrefs.HasKey("LevelsSaved"))
         {
             SceneManager.LoadScene(PlayerPrefs.GetString("LevelsSaved"));
+            Cursor.lockState = CursorLockMode.Locked;
         }
     }
     public void newgamebotton()

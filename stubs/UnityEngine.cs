@@ -158,6 +158,7 @@ namespace UnityEngine.SceneManagement
         public static Scene active;
         public static int? pending;
         public static Scene GetActiveScene() => active;
+        public static int sceneCountInBuildSettings => scenes.Length;
         public static void LoadScene(string sceneName) => Load(Array.IndexOf(scenes, sceneName), sceneName);
         public static void LoadScene(int sceneBuildIndex) => Load(sceneBuildIndex, sceneBuildIndex);
         static void Load(int index, object asked)
