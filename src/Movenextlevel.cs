@@ -10,7 +10,8 @@ public class Movenextlevel : MonoBehaviour
     public int nextsceneload;
     void Start()
     {
-        // Example: in build index 3 this is 4; the last level points past the build list, so its goal does nothing.
+        // Example: in build index 3 this is 4; the last level points past the build list, so its
+        // goal does nothing.
         nextsceneload = SceneManager.GetActiveScene().buildIndex + 1;
     }
 
